@@ -1,0 +1,10 @@
+using System;
+
+public class GuiMainWrapper
+{
+    [STAThread]
+    public static void Main()
+    {
+        new Euchre().Guimain();
+    }
+}
