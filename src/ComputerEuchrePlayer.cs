@@ -73,9 +73,8 @@ public class ComputerEuchrePlayer : EuchrePlayer {
        IEnumerator<Suit> suitEnum = null;
 
        ran = new Random();
-       // Picks one of five positions. The walk below assumes Suits yields at least that many
-       // entries.
-       suitIndex = ran.Next(0, 5);
+       // Picks one of the four positions in Suits.
+       suitIndex = ran.Next(0, 4);
 
        suitEnum = new Suits().GetEnumerator();
 

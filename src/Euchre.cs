@@ -229,10 +229,6 @@ public class Euchre
                     }
                 }
             }
-            else
-            {
-                trumps = turnedCard.Suit;
-            }
         }
         foreach (EuchrePlayer p in _players)
         {

@@ -138,9 +138,8 @@ public class HumanEuchrePlayer : EuchrePlayer {
     public override Suit CallSuitForBenny() {
         List<char> options = new List<char>();
         foreach (Suit suit in new Suits()) {
-            // Initials are added without upper-casing, so a lower-case initial could never be
-            // matched by the upper-cased key.
-            options.Add(suit.Name[0]);
+            // Initials are upper-cased to match the upper-cased key.
+            options.Add(Char.ToUpper(suit.Name[0]));
         }
         char input = '\0';
         int index = 0;
