@@ -33,9 +33,9 @@ public class Values : ICollection<Value>
 		// CompareCards relies on.
 		foreach (KeyValuePair<string, string> pair in _names)
 		{
-			string shortName = pair.Key;
-			string longName = pair.Value;
-			_values.Add(new Value(shortName, longName));
+			string name = pair.Key;
+			string shortname = pair.Value;
+			_values.Add(new Value(name, shortname));
 		}
 	}
 
