@@ -327,7 +327,7 @@ public class Euchre
                     // below. Both are built from the same leader, and no seat's IsDown changes
                     // during the trick.
                     indexOfWinner = playedCards.IndexOf(highCard);
-                    System.Console.SetCursorPosition(1, 23);
+                    System.Console.SetCursorPosition(1, HumanEuchrePlayer.PLAYER_INPUT_TEXT_Y);
                     trickWinner = GetActivePlayersStartingAt(player)[indexOfWinner];
                     if (new List<EuchrePlayer> {_north, _south}.Contains(trickWinner))
                     {
@@ -421,7 +421,7 @@ public class Euchre
                 TricksEastWest = 0;
                 ShowScores();
             }
-            System.Console.SetCursorPosition(0, 23);
+            System.Console.SetCursorPosition(HumanEuchrePlayer.PLAYER_INPUT_TEXT_X, HumanEuchrePlayer.PLAYER_INPUT_TEXT_Y);
             // The loop ends only when a side has at least 10 points.
             if (ScoreNorthSouth >= 10)
             {

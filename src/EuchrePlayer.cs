@@ -82,7 +82,7 @@ public abstract class EuchrePlayer : Player
 
 	public virtual void ClearSuit()
 	{
-		Console.SetCursorPosition(TextBoxLeft, TextBoxTop + 2);
+		Console.SetCursorPosition(TextBoxLeft, TextBoxTop + _suitOffset);
 		Console.Write("              ");
 	}
 
