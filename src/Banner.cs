@@ -73,7 +73,6 @@ public partial class Banner
 
 	public virtual void Scroll([NotNull] string text)
 	{
-		char letter = ('\0');
 		string upperText = null;
 		List<object> rows = null;
 		int fontIndex = 0;
@@ -88,9 +87,8 @@ public partial class Banner
 			// Each row starts with Width blanks so the text enters from the right edge.
 			rows.Add("".PadLeft(Width));
 		}
-		foreach (char letter_loopVar in upperText)
+		foreach (char letter in upperText)
 		{
-			letter = letter_loopVar;
 			for (fontIndex = 0; fontIndex <= FontHeight - 1; fontIndex++)
 			{
 				charInLetter = _font.IndexOf(letter) * FontWidth;

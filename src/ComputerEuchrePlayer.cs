@@ -15,7 +15,6 @@ public class ComputerEuchrePlayer : EuchrePlayer {
     public override bool WantsTrump(Card card)  {
         int count = 0;
 
-        count = 0;
         foreach (Card crd in this.Hand.Cards) {
             // Counts cards whose suit under this trump is the proposed suit, as judged by
             // GetRealSuit.
@@ -110,12 +109,9 @@ public class ComputerEuchrePlayer : EuchrePlayer {
         bool isValid = false;
         int choice = 0;
 
-        card = null;
-
         this.Think();
 
         ran = new Random();
-        isValid = false;
         // Picks at random until IsValidPlay accepts a card, so the hand must hold at least one
         // valid card or this never ends.
         while (!isValid) {

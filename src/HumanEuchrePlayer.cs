@@ -32,7 +32,6 @@ public class HumanEuchrePlayer : EuchrePlayer {
         Console.SetCursorPosition(PLAYER_INPUT_TEXT_X, PLAYER_INPUT_TEXT_Y);
         Console.Write(prompt + " [" + String.Join(", ", options) + "]");
 
-        result = '\0';
         // Loops until a listed key arrives, so callers only ever get a value from options. Keys
         // are upper-cased first, so options must be given in upper case to match letters.
         while (!options.Contains(result)) {
@@ -193,8 +192,6 @@ public class HumanEuchrePlayer : EuchrePlayer {
         bool isValid = false;
         char input = '\0';
         int index = 0;
-
-        card = null;
 
         // Repeats the prompt until IsValidPlay accepts the card, without saying why a choice was
         // refused.

@@ -76,12 +76,8 @@ public partial class Suits : ICollection<Suit>
 	[NotNull]
 	public virtual IEnumerator<Suit> GetEnumerator()
 	{
-		Suit suit = null;
-		Suit suit_iterVar0 = null;
-		foreach (var suit_iterVar0_loopVar in _suits)
+		foreach (var suit in _suits)
 		{
-			suit_iterVar0 = suit_iterVar0_loopVar;
-			suit = suit_iterVar0;
 			yield return suit;
 		}
 	}

@@ -60,10 +60,8 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b
 
 		public virtual void Dispatch([NotNull] System.Collections.IEnumerable objects)
 		{
-			object obj = null;
-			foreach (var obj_loopVar in objects)
+			foreach (var obj in objects)
 			{
-				obj = obj_loopVar;
 				this.Dispatch(obj);
 			}
 		}

@@ -32,7 +32,6 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 
 		public virtual void Run([NotNull] TestRunParams @params, [NotNull] ITestRunListener listener)
 		{
-			Exception exc = null;
 			listener.TestStarted(this);
 			// In a dry run only the start and end events are reported, so the test is still
 			// counted.
@@ -50,9 +49,8 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 					{
 						this._run(@params);
 					}
-					catch (Exception __exception)
+					catch (Exception exc)
 					{
-						exc = __exception;
 						listener.TestFailed(this, exc);
 					}
 				}

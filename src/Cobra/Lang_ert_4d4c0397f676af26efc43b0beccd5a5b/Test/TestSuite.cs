@@ -30,11 +30,8 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 			get
 			{
 				int count = 0;
-				ITest t = null;
-				count = 0;
-				foreach (var t_loopVar in this.Tests)
+				foreach (var t in this.Tests)
 				{
-					t = t_loopVar;
 					// Summed recursively, so nested suites add their own leaf tests; an empty
 					// suite counts zero.
 					count += t.TestCount;
@@ -48,12 +45,8 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 		{
 			get
 			{
-				ITest t = null;
-				ITest t_iterVar0 = null;
-				foreach (var t_iterVar0_loopVar in this._tests)
+				foreach (var t in this._tests)
 				{
-					t_iterVar0 = t_iterVar0_loopVar;
-					t = t_iterVar0;
 					// Adding to the suite while this enumeration is running makes the list
 					// enumerator throw.
 					yield return t;
@@ -68,13 +61,11 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 
 		public virtual void Run([NotNull] TestRunParams @params, [NotNull] ITestRunListener listener)
 		{
-			ITest t = null;
 			listener.SuiteStarted(this);
 			try
 			{
-				foreach (var t_loopVar in this.Tests)
+				foreach (var t in this.Tests)
 				{
-					t = t_loopVar;
 					t.Run(@params, listener);
 				}
 			}

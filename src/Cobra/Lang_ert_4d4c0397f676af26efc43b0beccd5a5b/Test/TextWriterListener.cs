@@ -116,12 +116,10 @@ namespace Cobra.Lang_ert_4d4c0397f676af26efc43b0beccd5a5b.Test
 
 		protected virtual void _writeLines([NotNull] string lines)
 		{
-			string line = null;
 			// Carriage returns are dropped so "\r\n" endings split cleanly on '\n' without leaving
 			// stray '\r' characters.
-			foreach (var line_loopVar in lines.Replace("\r", "").Split(new char[]{'\n'}))
+			foreach (var line in lines.Replace("\r", "").Split(new char[]{'\n'}))
 			{
-				line = line_loopVar;
 				this._writeLine((line));
 			}
 		}
