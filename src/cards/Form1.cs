@@ -41,7 +41,7 @@ namespace cards {
         internal virtual System.Windows.Forms.Label Label1
         {
             get { return _Label1; }
-            set { if (_Label1 != null) { } _Label1 = value; if (_Label1 != null) { } }
+            set { _Label1 = value; }
         }
 
         private System.Windows.Forms.Label _Label2;
@@ -49,7 +49,7 @@ namespace cards {
         internal virtual System.Windows.Forms.Label Label2
         {
             get { return _Label2; }
-            set { if (_Label2 != null) { } _Label2 = value; if (_Label2 != null) { } }
+            set { _Label2 = value; }
         }
 
         private System.Windows.Forms.Label _lblOut;
@@ -57,7 +57,7 @@ namespace cards {
         internal virtual System.Windows.Forms.Label lblOut
         {
             get { return _lblOut; }
-            set { if (_lblOut != null) { } _lblOut = value; if (_lblOut != null) { } }
+            set { _lblOut = value; }
         }
 
         private System.Windows.Forms.TextBox _txtSuit;
@@ -65,7 +65,7 @@ namespace cards {
         internal virtual System.Windows.Forms.TextBox txtSuit
         {
             get { return _txtSuit; }
-            set { if (_txtSuit != null) { } _txtSuit = value; if (_txtSuit != null) { } }
+            set { _txtSuit = value; }
         }
 
         private System.Windows.Forms.TextBox _txtCard;
@@ -73,7 +73,7 @@ namespace cards {
         internal virtual System.Windows.Forms.TextBox txtCard
         {
             get { return _txtCard; }
-            set { if (_txtCard != null) { } _txtCard = value; if (_txtCard != null) { } }
+            set { _txtCard = value; }
         }
 
         private System.Windows.Forms.Button _btnDeal;
